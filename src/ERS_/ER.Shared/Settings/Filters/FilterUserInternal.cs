@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace ER.Shared.Settings.Filters
+{
+	[DataContract(Namespace = "http://www.rules-schema.example")]
+	public class FilterUserInternal : FilterUser
+	{
+		public FilterUserInternal()
+		{
+		}
+
+		public FilterUserInternal(EnumPersonType personType)
+			: base(personType)
+		{
+		}
+	}
+}
