@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Runtime.Serialization;
-using Common;
+using ER.Shared.Settings.Common;
 
 namespace ER.Shared.Settings
 {

@@ -3,13 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 
-using ER.Shared.Settings.RuleActions;
-using Common;
+using ER.Shared.Settings.Actions;
+using ER.Shared.Settings.Common;
 
 namespace ER.Shared.Settings
 {
     using Settings;
 
+    [KnownType(typeof(ActionForceEmailFormat))]
+    [KnownType(typeof(ActionApplyMessageComposition))]
     [CollectionDataContract(Namespace = "http://www.calnelia.com", Name = "ActionCollection")]
     public class CRuleActionsContainer : IDirtyIndicatorHost, IEnumerable<IRuleActionDesc>
     {

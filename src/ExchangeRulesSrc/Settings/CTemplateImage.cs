@@ -61,7 +61,7 @@ namespace ER.Shared.Settings
             foreach (CTemplateImage image in this)
             {
                 string targetDirPath = Path.Combine(image.RuleDirName, image.SecondDirName);
-                string imagesPath = Path.Combine(path, String.Format(@"{0}\Images", targetDirPath));
+                string imagesPath = Path.Combine(path, targetDirPath, "Images");
                 if (!Directory.Exists(imagesPath))
                     Directory.CreateDirectory(imagesPath);
 

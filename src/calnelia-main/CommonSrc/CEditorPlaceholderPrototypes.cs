@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common;
+using ER.Shared.Settings.Common;
 using ER.Shared.Settings;
 
 namespace Settings

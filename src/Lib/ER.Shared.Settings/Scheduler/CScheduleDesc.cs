@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-using Common;
+using ER.Shared.Settings.Common;
 
 namespace ER.Shared.Settings.Scheduler
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ER.Shared.Common;
+using ER.Shared.Settings.Common;
 using C2Common;
 
 namespace ER.Shared.Settings.Scheduler

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 namespace ER.Shared.Settings.Filters
 {
 	[DataContract(Namespace = "http://www.rules-schema.example")]
-	public class FilterUserInternal : FilterUser
+	public partial class FilterUserInternal : FilterUser
 	{
 		public FilterUserInternal()
 		{

@@ -4,7 +4,7 @@ using C2Common.AD;
 namespace ER.Shared.Settings.Filters
 {
 	[DataContract(Namespace = "http://www.rules-schema.example")]
-	public class FilterUserIsAdUser : FilterUserDistinguishedNameBased
+	public partial class FilterUserIsAdUser : FilterUserDistinguishedNameBased
 	{
 		public FilterUserIsAdUser()
 		{

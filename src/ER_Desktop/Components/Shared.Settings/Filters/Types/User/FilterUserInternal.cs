@@ -6,8 +6,7 @@ namespace ER.Shared.Settings.Filters
     /// <summary>
     /// Class for an "Internal" object title
     /// </summary>
-    [DataContract(Namespace="http://www.calnelia.com")]
-    public class FilterUserInternal : FilterUser
+    public partial class FilterUserInternal : FilterUser
     {
     }
 }

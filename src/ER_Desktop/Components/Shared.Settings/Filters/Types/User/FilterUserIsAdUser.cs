@@ -4,8 +4,7 @@ using C2Common.AD;
 
 namespace ER.Shared.Settings.Filters
 {
-    [DataContract( Namespace = "http://www.calnelia.com" )]
-    public class FilterUserIsAdUser: FilterUserDistinguishedNameBased
+    public partial class FilterUserIsAdUser: FilterUserDistinguishedNameBased
     {
     }
 }

@@ -1,0 +1,8 @@
+namespace ER.Shared.Settings.Actions
+{
+	public enum EnumMailFormat
+	{
+		PlainText = 0
+		, Html
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace ER.Shared.Settings.Scheduler
+{
+	/// <summary>
+	/// Contract for schedule patterns (daily, weekly, monthly, yearly, custom ranges)
+	/// </summary>
+	public interface IScheduleDesc : ICloneable
+	{
+	}
+}
