@@ -8,7 +8,7 @@ namespace ER.Shared.Settings.Tests
 {
     public class CompositionTests
     {
-        private const string Guid = "0f8fad5b-d9cb-469f-a165-70867728950e";
+        private const string KnownGuid = "0f8fad5b-d9cb-469f-a165-70867728950e";
 
         [Fact]
         public void LayoutsStartWithTheirDefaultsAndAreSaved()
@@ -47,8 +47,8 @@ namespace ER.Shared.Settings.Tests
             string strName = images.Add(Path.Combine("dir", "my 'logo' \"#1\"é.gif"), new byte[] { 1 }).FileName;
             Assert.Matches("^mylogo1_[0-9a-f-]{36}\\.gif$", strName);
             Assert.NotEqual(strName, images.Add("my logo #1.gif", new byte[] { 1 }).FileName);
-            Assert.Equal("logo_" + Guid + ".png", images.Add("logo_" + Guid + ".png", new byte[] { 1 }).FileName);
-            Assert.Equal("logo_" + Guid + "1.png", images.Add("logo_" + Guid + ".png", new byte[] { 1 }).FileName);
+            Assert.Equal("logo_" + KnownGuid + ".png", images.Add("logo_" + KnownGuid + ".png", new byte[] { 1 }).FileName);
+            Assert.Equal("logo_" + KnownGuid + "1.png", images.Add("logo_" + KnownGuid + ".png", new byte[] { 1 }).FileName);
             Assert.Equal("a[C0DE2FILE05943].jpg", images.Add("a[C0DE2FILE05943].jpg", new byte[] { 1 }).FileName);
             Assert.Matches("^[0-9]+_[0-9a-f-]{36}\\.png$", images.Add("ééé.png", new byte[] { 1 }).FileName);
         }
@@ -56,7 +56,7 @@ namespace ER.Shared.Settings.Tests
         [Fact]
         public void ImageIsAddedFromAFile()
         {
-            string strPath = Path.Combine(Path.GetTempPath(), "logo " + System.Guid.NewGuid() + ".gif");
+            string strPath = Path.Combine(Path.GetTempPath(), "logo " + Guid.NewGuid() + ".gif");
             File.WriteAllBytes(strPath, new byte[] { 7, 8 });
             try
             {
