@@ -33,7 +33,7 @@ namespace ER.Shared.Settings.Example
                 new FilterNot(new FilterUserIsMemberOfGroup(new CDistinguishedName("CN=Interns,OU=Staff,DC=corp,DC=com"), EnumPersonType.Sender)));
 
             CRuleActionsContainer actions = new CRuleActionsContainer();
-            actions.Add(new ActionForceEmailFormat { TargetFormat = EnumMailFormat.PlainText, TargetHtmlFont = new Font("Calibri", 11) });
+            actions.Add(new ActionForceEmailFormat { TargetFormat = EnumMailFormat.Html, TargetHtmlFont = new Font("Calibri", 11) });
             ActionApplyMessageComposition composition = new ActionApplyMessageComposition();
             composition.CompositionLayout.Html.Bottom.Content = "<p>Kind regards, {DisplayName}</p>";
             actions.Add(composition);

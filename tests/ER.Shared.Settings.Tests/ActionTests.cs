@@ -13,9 +13,9 @@ namespace ER.Shared.Settings.Tests
             ActionForceEmailFormat action = new ActionForceEmailFormat();
 
             Assert.Equal("Force e-mail format", action.DisplayName);
-            Assert.Equal("Convert Plain text e-mails to  HTML  format. ", action.Description.ToString());
-            action.TargetFormat = EnumMailFormat.Html;
             Assert.Equal("Convert HTML e-mails to  pure text  format. ", action.Description.ToString());
+            action.TargetFormat = EnumMailFormat.Html;
+            Assert.Equal("Convert Plain text e-mails to  HTML  format. ", action.Description.ToString());
             Assert.Same(action, action.Description.OfType<CDescriptionPartLink>().Single().Source);
         }
 

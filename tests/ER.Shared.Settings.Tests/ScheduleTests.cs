@@ -58,6 +58,9 @@ namespace ER.Shared.Settings.Tests
             Assert.Equal(CScheduleTimeAndRangeDesc.EnumTimeType.Range, clonedYearly.TimeType);
             Assert.Equal("Test/Plus2", clone.TimeZoneInfo.Id);
             Assert.True(clone.Active);
+
+            schedule.TimeZoneInfo = null;
+            Assert.Null(((CScheduleDesc)schedule.Clone()).TimeZoneInfo);
         }
 
         [Fact]

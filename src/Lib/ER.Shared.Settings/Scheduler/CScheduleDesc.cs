@@ -29,6 +29,8 @@ namespace ER.Shared.Settings.Scheduler
 
             if (oth.TimeZoneInfo != null)
                 TimeZoneInfo = TimeZoneInfo.FromSerializedString(oth.TimeZoneInfo.ToSerializedString());
+            else
+                TimeZoneInfo = null;
         }
 
         #region Properties

@@ -65,12 +65,12 @@ namespace ER.Shared.Settings.Actions
 
 				switch (m_targetFormat)
 				{
-					case EnumMailFormat.Html:
+					case EnumMailFormat.PlainText:
 						descriptionResult.Add(new CDescriptionPartText("Convert HTML e-mails to "));
 						descriptionResult.Add(new CDescriptionPartLink("pure text", this));
 						descriptionResult.Add(new CDescriptionPartText(" format."));
 						break;
-					case EnumMailFormat.PlainText:
+					case EnumMailFormat.Html:
 						descriptionResult.Add(new CDescriptionPartText("Convert Plain text e-mails to "));
 						descriptionResult.Add(new CDescriptionPartLink("HTML", this));
 						descriptionResult.Add(new CDescriptionPartText(" format."));
