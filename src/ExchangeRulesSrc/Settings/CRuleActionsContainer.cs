@@ -8,8 +8,6 @@ using ER.Shared.Settings.Common;
 
 namespace ER.Shared.Settings
 {
-    using Settings;
-
     [KnownType(typeof(ActionForceEmailFormat))]
     [KnownType(typeof(ActionApplyMessageComposition))]
     [CollectionDataContract(Namespace = "http://www.calnelia.com", Name = "ActionCollection")]
@@ -80,20 +78,17 @@ namespace ER.Shared.Settings
         }
         public T[] GetItemsOfType<T>() where T : class
         {
-            List<T> indices = new List<T>();
+            List<T> items = new List<T>();
             foreach (IRuleActionDesc elem in this)
             {
                 if (elem.GetType() == typeof(T))
-                {
-                    T obj = elem as T;
-                    indices.Add(obj);
-                }
+                    items.Add(elem as T);
             }
-            if (indices.Count < 1)
+            if (items.Count < 1)
                 return null;
 
-            T[] result = new T[indices.Count];
-            indices.CopyTo(result);
+            T[] result = new T[items.Count];
+            items.CopyTo(result);
             return result;
         }
 

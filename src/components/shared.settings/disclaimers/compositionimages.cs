@@ -89,7 +89,7 @@ namespace ER.Shared.Settings.Disclaimers
         /// </summary>
         private string ResolveFilenameUniqueness( string strFileName )
         {
-            if( strFileName.IndexOf( "[C0DE2FILE05943]", StringComparison.OrdinalIgnoreCase ) != -1 )
+            if( strFileName.IndexOf( FileTags.UniqueFilename, StringComparison.OrdinalIgnoreCase ) != -1 )
             {
                 return strFileName;
             }

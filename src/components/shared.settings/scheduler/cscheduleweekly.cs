@@ -25,9 +25,9 @@ namespace ER.Shared.Settings.Scheduler
 
 			Interval = oth.Interval;
 
-			foreach ( var Day in oth.DaysOfWeek )
+			foreach ( var day in oth.DaysOfWeek )
 			{
-				DaysOfWeek.Add( Day );
+				DaysOfWeek.Add( day );
 			}
 		}
 
